@@ -22,7 +22,7 @@ namespace CalbeNo
         string[] entries = new string[list.Items.Count];
         foreach (ListViewItem i in list.Items)
           entries[(int)i.Tag] = Uri.EscapeDataString((i.Checked ? "1" : "0") + i.Text);
-        if (!sync.SaveItems(Uri.EscapeDataString(string.Join(",", entries))))
+        if (!sync.SaveItems(string.Join(",", entries)))
           MessageBox.Show("Could not save the list.");
       };
       sort.Items.AddRange(new object[] { "By text", "Newest first", "Done first" });

@@ -45,7 +45,7 @@ namespace CalbeNo
 
     public bool SaveItems(string items)
     {
-      byte[] postBytes = Encoding.UTF8.GetBytes("data=" + items);
+      byte[] postBytes = Encoding.UTF8.GetBytes("data=" + Uri.EscapeDataString(items));
 
       try {
         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url + _user);
@@ -63,6 +63,7 @@ namespace CalbeNo
         System.IO.StreamReader responseReader = new System.IO.StreamReader(responseStream);
  
         responseReader.ReadToEnd();
+        response.Close();
 
         return true;
       } catch (Exception) { return false; }

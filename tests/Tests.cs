@@ -39,10 +39,10 @@ namespace CalbeNo
     public void SavedListComesBack()
     {
       string user = Guid.NewGuid() + "";
-      Form1 f = Open(user, "pw", "milk, eggs & 5% +1", "call Bo");
+      Form1 f = Open(user, "pw", "milk, eggs & 5% =+1", "call Bo");
       f.list.Items[0].Checked = true;
       f.save.PerformClick();
-      Assert.Equal("milk, eggs & 5% +10x call Bo1", Dump(Open(user, "pw")));
+      Assert.Equal("milk, eggs & 5% =+10x call Bo1", Dump(Open(user, "pw")));
       Assert.Empty(Open(user, "other").list.Items);
     }
 
