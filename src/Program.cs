@@ -17,11 +17,10 @@ namespace CalbeNo
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
 
-      Login l1 = new Login();
-      DialogResult ret = l1.ShowDialog();
-      if (ret == DialogResult.OK) {
-        user = l1.User;
-        passwd = l1.Passwd;
+      Login login = new Login();
+      if (login.ShowDialog() == DialogResult.OK) {
+        user = login.User;
+        passwd = login.Passwd;
         Application.Run(new Form1());
       }
     }
