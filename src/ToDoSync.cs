@@ -28,13 +28,11 @@ namespace CalbeNo
 
     public string[] GetItems()
     {
-      string buf=null;
       string[] items=null;
       WebClient wc = new WebClient();
       
       try {
-        buf = wc.DownloadString(url + _user);
-        items = buf.Split(',');
+        items = wc.DownloadString(url + _user).Split(',');
       } catch (Exception e) {
         if (e.Message.Contains("404")) _newUser=true;
         else _newUser=false;
@@ -48,7 +46,7 @@ namespace CalbeNo
       byte[] postBytes = Encoding.UTF8.GetBytes("data=" + Uri.EscapeDataString(items));
 
       try {
-        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url + _user);
+        WebRequest request = WebRequest.Create(url + _user);
         request.Method = "POST";
         request.ContentType = "application/x-www-form-urlencoded"; 
         request.ContentLength = postBytes.Length;
